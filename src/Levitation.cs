@@ -51,9 +51,8 @@ public class Levitation : MonoBehaviour {
 				if(temp<5) color+=2;
 				
 				if(color>255) color = 255;
-				
-				if(it>300)	it = 0;
 			}
+			if(it>300)	it = 0;
 		}
 		else
 			renderer.material.SetColor("_Color", initColor);

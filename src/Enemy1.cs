@@ -35,8 +35,8 @@ public class Enemy1 : MonoBehaviour {
 	void Awake(){
 		Random.seed = GetInstanceID();
 		if(Proyectil != null){
-			((IProyectil)Proyectil.GetComponent("IProyectil")).setGo(go);
-			((IProyectil)Proyectil.GetComponent("IProyectil")).setSpeed(shootSpeed);
+			((IProyectil)Proyectil.GetComponent(typeof(IProyectil))).setGo(go);
+			((IProyectil)Proyectil.GetComponent(typeof(IProyectil))).setSpeed(shootSpeed);
 		}
 	}
 	

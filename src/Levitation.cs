@@ -41,7 +41,7 @@ public class Levitation : MonoBehaviour {
 				rigidbody2D.AddTorque(torque);
 			}
 			
-			renderer.material.SetColor("_Color", new Color(color, 0,0));
+			renderer.material.SetColor("_Color", new Color(color/255f, 0,0));
 			
 			// Closer activators make the red value grow faster, capped at 255.
 			if(it++ == 50){

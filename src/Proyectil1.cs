@@ -22,9 +22,9 @@ public class Proyectil1 : MonoBehaviour , IProyectil{
 	/// closer per step, slowing as it nears.
 	/// </summary>
 	void FixedUpdate () {
-		transform.Translate(new Vector3(go.transform.position.x - transform.position.x, 
+		transform.position += new Vector3(go.transform.position.x - transform.position.x, 
 										go.transform.position.y - transform.position.y, 
-										go.transform.position.z - transform.position.z)*speed);
+										go.transform.position.z - transform.position.z)*speed;
 	
 	}
 	

@@ -76,9 +76,9 @@ public class PropTests : Level {
 		Engine.Run(52);
 		Assert.False(prop.rigidbody2D.isKinematic);
 		Assert.True(prop.rigidbody2D.velocity.y > 0 && prop.rigidbody2D.angularVelocity > 0);
-		Assert.Equal(5, prop.renderer.material.GetColor("_Color").r);
+		Assert.Equal(5 / 255f, prop.renderer.material.GetColor("_Color").r);
 		Engine.Run(301);
-		Assert.Equal(9, prop.renderer.material.GetColor("_Color").r);
+		Assert.Equal(9 / 255f, prop.renderer.material.GetColor("_Color").r);
 		prop.activator.transform.position = new Vector3(20, 0, 0);
 		Engine.Run();
 		Assert.Equal(new Color(0, 0, 1), prop.renderer.material.GetColor("_Color"));

@@ -43,7 +43,7 @@ public class Personaje1 : MonoBehaviour {
 		STATEMAP.Add(STATE.RIDEUP, Rideup);
 		STATEMAP.Add(STATE.AIR1, Air1);
 		STATEMAP.Add(STATE.JETPACK, Jetpack);
-		STATEMAP.Add(STATE.AIR2, nnn);
+		STATEMAP.Add(STATE.AIR2, Air2);
 		STATEMAP.Add(STATE.IMPULSEJETPACK, ImpulseJetpack);
 	}
 	
@@ -127,7 +127,7 @@ public class Personaje1 : MonoBehaviour {
 		fixPrevState = currentState;
 	}
 	
-	void nnn(){}
+	void Air2(){}
 	
 	void ImpulseJetpack(){
 		rigidbody2D.AddRelativeForce(new Vector2(50,15));

@@ -15,7 +15,7 @@ public class Button : MonoBehaviour {
 	{
 		// The effect appears 0.4 seconds after the click, at the fixed effectPos.
 		yield return new WaitForSeconds (0.4f);
-		Transform effect = Instantiate(effectToPlay, effectPos, Quaternion.identity) as Transform;
+		Instantiate(effectToPlay, effectPos, Quaternion.identity);
 	}
 	
 }

@@ -8,7 +8,6 @@ public class Cat : MonoBehaviour {
 	public Vector2 speed = new Vector2(15, 0);
 	
 	private float deltax;
-	private float temp;
 	
 	void Start () {
 		Random.seed = GetInstanceID();
@@ -19,13 +18,11 @@ public class Cat : MonoBehaviour {
 	/// </summary>
 	void Update () {
 		deltax = activator.transform.position.x - transform.position.x;
-		
-		temp = deltax;
-		if(temp<0) temp *= -1;
+		if(deltax<0) deltax *= -1;
 		
 		// Pushes only while the activator is within activateVision on the x axis, and for at most
 		// repeat frames in total.
-		if(temp < activateVision && repeat>0){
+		if(deltax < activateVision && repeat>0){
 			rigidbody2D.AddForce(speed);
 			if(repeat>0) repeat--;
 		}

@@ -13,7 +13,6 @@ public class Levitation : MonoBehaviour {
 	public float startVision = 30;
 	
 	private float deltax;
-	private float temp;
 	private int color= 1;
 	private Color initColor;
 	
@@ -28,13 +27,11 @@ public class Levitation : MonoBehaviour {
 	
 	void Update () {
 		deltax = activator.transform.position.x - transform.position.x;
+		if(deltax<0) deltax *= -1;
 		
-		temp = deltax;
-		if(temp<0) temp *= -1;
+		if(deltax <startVision) rigidbody2D.isKinematic = false;
 		
-		if(temp <startVision) rigidbody2D.isKinematic = false;
-		
-		if(temp < activateVision){
+		if(deltax < activateVision){
 			// Roughly a probForce percent chance per frame of an upward kick with spin.
 			if(Random.Range(0,100) < probForce){
 				rigidbody2D.AddForce(new Vector2(0, Random.Range(minForce, maxForce)));
@@ -47,8 +44,8 @@ public class Levitation : MonoBehaviour {
 			if(it++ == 50){
 				color++;
 				
-				if(temp<10) color++;
-				if(temp<5) color+=2;
+				if(deltax<10) color++;
+				if(deltax<5) color+=2;
 				
 				if(color>255) color = 255;
 			}

@@ -32,7 +32,7 @@ public class Proyectil1 : MonoBehaviour , IProyectil{
 		// Hits against objects named Enemigo1 are ignored, so the shooter does not destroy its own
 		// shot.
 		if(coll.collider.name != "Enemigo1"){
-			Instantiate((GameObject)Resources.Load("Efectos/Fireworks"), transform.position, transform.rotation);
+			Instantiate(Resources.Load("Efectos/Fireworks"), transform.position, transform.rotation);
 			Destroy(this.gameObject);
 		}
 	}

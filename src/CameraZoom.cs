@@ -22,11 +22,11 @@ public class CameraZoom : MonoBehaviour {
 	private float px;
 	private float py;
 	private float pz;
-	private float  tt;
-	private float tt2;
+	private float  waited;
+	private float elapsed;
 	
 	/// <summary>
-	/// Rates per second, so the position lands on the final values exactly when tt2 reaches time.
+	/// Rates per second, so the position lands on the final values exactly when elapsed reaches time.
 	/// Example: initz 0, finalz -10, time 2 gives pz -5 per second. time must not be zero.
 	/// </summary>
 	void Awake(){
@@ -39,16 +39,16 @@ public class CameraZoom : MonoBehaviour {
 	
 	void FixedUpdate () {
 		// Holds the start position for delaystart seconds before moving.
-		if(tt <= delaystart){
-			tt += Time.deltaTime;
+		if(waited <= delaystart){
+			waited += Time.deltaTime;
 			return;
 		}
 		
-		tt2 += Time.deltaTime;
-		if(tt2>=time){
+		elapsed += Time.deltaTime;
+		if(elapsed>=time){
 			transform.localPosition = new Vector3(finalx,finaly,finalz);
 			//active gameobject
-			if(tt2-time >= delayend){
+			if(elapsed-time >= delayend){
 			 	if(target != null)
 					target.gameObject.SetActive(true);
 				if(transform.parent != null && destroyParent)
@@ -61,6 +61,6 @@ public class CameraZoom : MonoBehaviour {
 			return;
 		}
 		
-		transform.localPosition = new Vector3(px*tt2+initx,py*tt2+inity,pz*tt2+initz);
+		transform.localPosition = new Vector3(px*elapsed+initx,py*elapsed+inity,pz*elapsed+initz);
 	}
 }

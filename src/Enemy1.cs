@@ -20,7 +20,7 @@ public class Enemy1 : MonoBehaviour {
 	public float extraMovefactor = 0.75f;
 	
 	private float i;
-	private float eq;
+	private float extraMove;
 	
 	private float deltax;
 	private float deltay;
@@ -49,7 +49,7 @@ public class Enemy1 : MonoBehaviour {
 		if(temp <= maxVision){
 			// The sine term is divided by deltaTime and then multiplied by it again, so the bob
 			// per step does not depend on the frame time.
-			transform.Translate(new Vector3(deltax + eq + distancex,deltay+ distancey+ factorSinY*Mathf.Sin(i*factorSinX)/Time.deltaTime, 0)*factorSpeed*Time.deltaTime);
+			transform.Translate(new Vector3(deltax + extraMove + distancex,deltay+ distancey+ factorSinY*Mathf.Sin(i*factorSinX)/Time.deltaTime, 0)*factorSpeed*Time.deltaTime);
 		
 			if(Proyectil != null){
 				// Fires on steps that are multiples of shootTime. With the defaults, i wraps at
@@ -70,11 +70,11 @@ public class Enemy1 : MonoBehaviour {
 			deltax = go.transform.position.x - transform.position.x;
 			
 			if(deltax > 0)
-				eq = Random.Range((maxVision - deltax)*extraMovefactor, (maxVision + deltax)*extraMovefactor);
+				extraMove = Random.Range((maxVision - deltax)*extraMovefactor, (maxVision + deltax)*extraMovefactor);
 			else if(deltax < 0)
-				eq = Random.Range((-maxVision + deltax)*extraMovefactor, (maxVision + deltax)*extraMovefactor);
+				extraMove = Random.Range((-maxVision + deltax)*extraMovefactor, (maxVision + deltax)*extraMovefactor);
 			else
-				eq = Random.Range(-extraMovefactor*maxVision , extraMovefactor*maxVision );
+				extraMove = Random.Range(-extraMovefactor*maxVision , extraMovefactor*maxVision );
 		}
 		
 		// Wraps the step counter once the sine argument reaches 360.
